@@ -1,6 +1,3 @@
-using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.EditorInput;
-
 namespace UIFramework
 {
     /// <summary>

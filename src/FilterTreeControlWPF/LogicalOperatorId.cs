@@ -1,5 +1,3 @@
-using UIFramework.Types;
-
 namespace FilterTreeControlWPF
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using Autodesk.AutoCAD.ApplicationServices;
 using System.Collections.Concurrent;
 
 namespace UIFramework.NOBLE
