@@ -11,6 +11,7 @@ namespace UIFramework.PdfImport
     {
         public PdfDataContext(IImportModel importModel)
         {
+            ImportModel = importModel;
             Pages = new List<PdfPage>();
             for (uint pageNumber = 1; pageNumber <= importModel.NumberOfPages; pageNumber++)
             {
@@ -24,6 +25,7 @@ namespace UIFramework.PdfImport
             SelectedResolutionItem = importModel.SelectedResolutionItem;
         }
 
+        public IImportModel ImportModel { get; private set; }
         public List<PdfPage> Pages { get; private set; }
         public PdfPage SelectedPage { get; set; }
         public string SelectedResolutionItem { get; set; }
