@@ -28,9 +28,7 @@ namespace UIFramework
             ParameterizedThreadStart par = isEvent ? new ParameterizedThreadStart(handleEvent) : new ParameterizedThreadStart(handlePropertyChange);
             Thread playBackThread = new Thread(par);
             
-            // Playback syncing begins here, but the worker thread ends it only after a successful
-            // match; if the element cannot be found or is disabled, the worker returns early and
-            // end is never called.
+            // Playback syncing begins here; the worker thread ends it however its replay ends.
             UIFrameworkServices.JournalService.beginSyncingJournalPlayback();
             // Replay runs on its own thread, so this method returns before the action has
             // happened.
@@ -61,37 +59,49 @@ namespace UIFramework
 
         private void handleEvent(object journalSplitStr)
         {
-            String automationEventName = ((string[])journalSplitStr)[0];
-            AutomationElement element = validateElementPath(((String[])journalSplitStr)[1]);
-            if (element == null)
+            try
             {
-                return;
+                String automationEventName = ((string[])journalSplitStr)[0];
+                AutomationElement element = validateElementPath(((String[])journalSplitStr)[1]);
+                if (element == null)
+                {
+                    return;
+                }
+                // Event names other than the two handled here are ignored, but syncing is still ended.
+                if (automationEventName == "InvokedEvent")
+                { 
+                    invoke(element);
+                }
+                else if (automationEventName == "ElementSelectedEvent")
+                {
+                    elementSelected(element);
+                }
             }
-            // Event names other than the two handled here are ignored, but syncing is still ended.
-            if (automationEventName == "InvokedEvent")
-            { 
-                invoke(element);
-            }
-            else if (automationEventName == "ElementSelectedEvent")
+            finally
             {
-                elementSelected(element);
+                UIFrameworkServices.JournalService.endSyncingJournalPlayback();
             }
-            UIFrameworkServices.JournalService.endSyncingJournalPlayback();
         }
 
         private void handlePropertyChange(object journalSplitStr)
         {
-            String propertyID = ((string[])journalSplitStr)[0];
-            AutomationElement element = validateElementPath(((String[])journalSplitStr)[1]);
-            if (element == null)
-            { 
-                return;
-            }
-            if (propertyID == "ToggleStateProperty")
+            try
             {
-                toggle(element);
+                String propertyID = ((string[])journalSplitStr)[0];
+                AutomationElement element = validateElementPath(((String[])journalSplitStr)[1]);
+                if (element == null)
+                { 
+                    return;
+                }
+                if (propertyID == "ToggleStateProperty")
+                {
+                    toggle(element);
+                }
             }
-            UIFrameworkServices.JournalService.endSyncingJournalPlayback();
+            finally
+            {
+                UIFrameworkServices.JournalService.endSyncingJournalPlayback();
+            }
         }
 
         private void elementSelected(AutomationElement element)
@@ -131,14 +141,18 @@ namespace UIFramework
             int index = 0;
             foreach (String parentElement in elementTree)
             {
+                // For a path "A/B/id", limit is 2, so the walk stops at B; a one-segment path
+                // gives limit 0, so the search starts from the app root.
+                if (index == limit)
+                {
+                    break;
+                }
                 PropertyCondition pc = new PropertyCondition(AutomationElement.NameProperty, parentElement);
                 parent = parent.FindFirst(TreeScope.Children, pc);
               
                 index ++;
                 
-                // For a path "A/B/id", limit is 2, so the walk stops at B; a one-segment path
-                // gives limit 0 and never matches, so the walk runs until a lookup fails.
-                if (index == limit || parent == null)
+                if (parent == null)
                 {
                     break;
                 }
