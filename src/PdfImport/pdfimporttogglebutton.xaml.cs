@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Automation;
-using System.Windows.Controls.Primitives;
 namespace UIFramework.PdfImport
 {
     public partial class PdfImportToggleButton : System.Windows.Controls.UserControl
