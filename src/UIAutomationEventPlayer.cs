@@ -41,8 +41,7 @@ namespace UIFramework
             
             if (element == null)
             {
-                string errorMsg = automationPath.ToString();
-                errorMsg += " could not be found";
+                string errorMsg = automationPath + " could not be found";
                 
                 UIFrameworkServices.DebugWarnService.warn(errorMsg, "Sam Placeholder", "08-26-2008");
                 return null;
@@ -168,8 +167,7 @@ namespace UIFramework
 
         private AutomationElement findElement(string automationPath)
         {
-            char[] arr = { '/' };
-            String[] elementTree = automationPath.Split(arr);
+            String[] elementTree = automationPath.Split('/');
             String aId = elementTree[elementTree.Length - 1];
 
             AutomationElement parent = getParentElement(elementTree);
