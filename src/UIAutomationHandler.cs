@@ -39,14 +39,14 @@ namespace UIFramework
             // The helper executable is expected to sit in the same directory as this assembly.
             string fileName = System.IO.Path.Combine(workingDir, "RevitUIAutomationClient.exe");
 
-            String proc = revitProcessID.ToString();
+            String arguments = revitProcessID.ToString();
             foreach (string target in targets)
             {
-                proc += " " + target;
+                arguments += " " + target;
             }
 
             m_automationClientProc = new Process();
-            m_automationClientProc.StartInfo.Arguments = proc;
+            m_automationClientProc.StartInfo.Arguments = arguments;
             m_automationClientProc.StartInfo.FileName = fileName;
             m_automationClientProc.StartInfo.UseShellExecute = false;
             m_automationClientProc.StartInfo.CreateNoWindow = true;
