@@ -26,7 +26,7 @@ namespace UIFramework.PdfImport.Commands
             if ( w == null )
                 return;
 
-            //pdfLook by name
+            //Look up by name
             DependencyObject buttonOk = Tools.FindChildByName(w, "MainBottom_OkButton");
             Button btn = buttonOk as Button;
             if ( btn == null )
