@@ -26,9 +26,20 @@ namespace UIFramework
             string[] journalSplitStr = journalStr.Split(seperator);
             bool isEvent = journalSplitStr[0].IndexOf("Event") != -1;
             ParameterizedThreadStart par = isEvent ? new ParameterizedThreadStart(handleEvent) : new ParameterizedThreadStart(handlePropertyChange);
-            Thread playBackThread = new Thread(par);
+            // The worker thread ends playback syncing however its replay ends.
+            Thread playBackThread = new Thread(journalFields =>
+            {
+                try
+                {
+                    par(journalFields);
+                }
+                finally
+                {
+                    UIFrameworkServices.JournalService.endSyncingJournalPlayback();
+                }
+            });
             
-            // Playback syncing begins here; the worker thread ends it however its replay ends.
+            // Playback syncing begins here.
             UIFrameworkServices.JournalService.beginSyncingJournalPlayback();
             // Replay runs on its own thread, so this method returns before the action has
             // happened.
@@ -58,48 +69,34 @@ namespace UIFramework
 
         private void handleEvent(object journalSplitStr)
         {
-            try
+            String automationEventName = ((string[])journalSplitStr)[0];
+            AutomationElement element = validateElementPath(((String[])journalSplitStr)[1]);
+            if (element == null)
             {
-                String automationEventName = ((string[])journalSplitStr)[0];
-                AutomationElement element = validateElementPath(((String[])journalSplitStr)[1]);
-                if (element == null)
-                {
-                    return;
-                }
-                // Event names other than the two handled here are ignored, but syncing is still ended.
-                if (automationEventName == "InvokedEvent")
-                { 
-                    invoke(element);
-                }
-                else if (automationEventName == "ElementSelectedEvent")
-                {
-                    elementSelected(element);
-                }
+                return;
             }
-            finally
+            // Event names other than the two handled here are ignored, but syncing is still ended.
+            if (automationEventName == "InvokedEvent")
+            { 
+                invoke(element);
+            }
+            else if (automationEventName == "ElementSelectedEvent")
             {
-                UIFrameworkServices.JournalService.endSyncingJournalPlayback();
+                elementSelected(element);
             }
         }
 
         private void handlePropertyChange(object journalSplitStr)
         {
-            try
-            {
-                String propertyID = ((string[])journalSplitStr)[0];
-                AutomationElement element = validateElementPath(((String[])journalSplitStr)[1]);
-                if (element == null)
-                { 
-                    return;
-                }
-                if (propertyID == "ToggleStateProperty")
-                {
-                    toggle(element);
-                }
+            String propertyID = ((string[])journalSplitStr)[0];
+            AutomationElement element = validateElementPath(((String[])journalSplitStr)[1]);
+            if (element == null)
+            { 
+                return;
             }
-            finally
+            if (propertyID == "ToggleStateProperty")
             {
-                UIFrameworkServices.JournalService.endSyncingJournalPlayback();
+                toggle(element);
             }
         }
 
